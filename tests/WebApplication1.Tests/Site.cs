@@ -36,7 +36,10 @@ namespace WebApplication1.Tests
             for (int i = 0; !Answers("About.aspx"); i++)
             {
                 if (i == 120)
+                {
+                    Dispose();
                     throw new TimeoutException("serve.sh did not answer");
+                }
                 Thread.Sleep(500);
             }
         }

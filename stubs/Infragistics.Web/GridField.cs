@@ -6,7 +6,6 @@ using System.Web.UI;
 
 namespace Infragistics.Web.UI.GridControls
 {
-    [ParseChildren(true)]
     public abstract class GridField
     {
         internal GridFieldCollection Owner;
@@ -43,7 +42,6 @@ namespace Infragistics.Web.UI.GridControls
     /// </summary>
     public class TemplateDataField : GridField
     {
-        [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(GridRecordItem))]
         public ITemplate ItemTemplate { get; set; }
 
         internal override void InitializeCell(GridRecordItem cell, object dataItem)

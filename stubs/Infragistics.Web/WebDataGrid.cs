@@ -48,10 +48,8 @@ namespace Infragistics.Web.UI.GridControls
 
         public object DataSource { get; set; }
 
-        [PersistenceMode(PersistenceMode.InnerProperty)]
         public GridFieldCollection Columns { get; } = new GridFieldCollection();
 
-        [PersistenceMode(PersistenceMode.InnerProperty)]
         public EditorProviderCollection EditorProviders { get; } = new EditorProviderCollection();
 
         public GridBehaviors Behaviors { get; } = new GridBehaviors();

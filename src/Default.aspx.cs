@@ -83,12 +83,12 @@ namespace WebApplication1
         void WebDataGrid1_InitializeRow(object sender, RowEventArgs e)
         {
             // assign the indexes of the columns
-            var col2 = WebDataGrid1.Columns["Column22"].Index;
-            var col1 = WebDataGrid1.Columns["Column2"].Index;
+            var column22Index = WebDataGrid1.Columns["Column22"].Index;
+            var column2Index = WebDataGrid1.Columns["Column2"].Index;
             // set the hyperlink text
-            ((HyperLink)e.Row.Items[col2].FindControl("lnkColumn22")).Text = "link";
+            ((HyperLink)e.Row.Items[column22Index].FindControl("lnkColumn22")).Text = "link";
             // append the text of Column2 to the link
-            ((HyperLink)e.Row.Items[col2].FindControl("lnkColumn22")).NavigateUrl = "http://www.google.com/?" + e.Row.Items[col1].Text;
+            ((HyperLink)e.Row.Items[column22Index].FindControl("lnkColumn22")).NavigateUrl = "http://www.google.com/?" + e.Row.Items[column2Index].Text;
         }
 
         private void PopulateDropDown(string id, string CodeTableName, string unused1, string unused2, bool ColRequired)
